@@ -86,5 +86,26 @@ namespace Tests
             Xunit.Assert.Equal(0, xmlCheck.Connections);
             System.Runtime.InteropServices.Marshal.FinalReleaseComObject(xmlCheck.Component);
         }
+        
+        [Xunit.Fact]
+        public void DisposeEndsEveryConnectionAndReleasesTheConnectionPoint()
+        {
+            Stubs.XMLCheck xmlCheck = new Stubs.XMLCheck();
+            CMXMLXC11BF.__XMLCheck_Event events = Events(xmlCheck);
+            int received = 0;
+            events.add_UpdateStatus((status) => received = (received + 1));
+            events.add_Finish(() => received = (received + 1));
+            CMXMLXC11BF.__XMLCheck_ListHideEventHandler listHide = () => received = (received + 1);
+            events.add_ListHide(listHide);
+            events.add_ListHide(listHide);
+            ((System.IDisposable)(events)).Dispose();
+            Xunit.Assert.Equal(0, xmlCheck.Connections);
+            Xunit.Assert.Equal(0, xmlCheck.ConnectionPointReferences);
+            xmlCheck.RaiseEvent("UpdateStatus", "s");
+            xmlCheck.RaiseEvent("Finish");
+            xmlCheck.RaiseEvent("ListHide");
+            Xunit.Assert.Equal(0, received);
+            System.Runtime.InteropServices.Marshal.FinalReleaseComObject(xmlCheck.Component);
+        }
     }
 }
