@@ -26,11 +26,10 @@ namespace CMXMLXC11BF
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = default(System.Runtime.InteropServices.ComTypes.IConnectionPoint);
             // These 16 bytes form the interface ID of the outgoing event interface that the
             // container is asked for. They must match what the component exposes, or
             // FindConnectionPoint fails.
-            System.Guid tmp = new System.Guid(new byte[] {
+            System.Guid eventInterfaceID = new System.Guid(new byte[] {
                         225,
                         85,
                         137,
@@ -47,8 +46,7 @@ namespace CMXMLXC11BF
                         118,
                         191,
                         180});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceID, out this.m_ConnectionPoint);
             // A new list is made on every Init, because the last remove sets it to null.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
